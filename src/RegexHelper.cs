@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using IxroLio.RegexTestBed.Properties;
+
+static class RegexHelper
+{
+    private static bool isFound;
+
+    public static ListViewItem CreateListViewItem(Match match)
+    {
+        var lvi = new ListViewItem(match.Value);
+        for(int group = 1; group < match.Groups.Count; group++)
+            lvi.SubItems.Add(match.Groups[group].Value);
+
+        return lvi;
+    }
+
+    public static void ClearHighlight(RichTextBox query)
+    {
+        if(query.Text != String.Empty && isFound)
+        {
+            int selectStart = query.SelectionStart;
+            query.SelectAll();
+            query.SelectionBackColor = SystemColors.Window;
+            query.SelectionColor = SystemColors.WindowText;
+            query.SelectionStart = selectStart;
+            query.SelectionLength = 0;
+            isFound = false;
+        }
+    }
+
+    public static Regex BuildRegex(string pattern, bool singleliner, bool caseInsensitive)
+    {
+        var regexOptions = RegexOptions.None;
+
+        if(singleliner)
+            regexOptions = regexOptions | RegexOptions.Singleline;
+
+        if(caseInsensitive)
+            regexOptions = regexOptions | RegexOptions.IgnoreCase;
+
+        return new Regex(pattern, regexOptions);
+    }
+
+    internal static void Highlight(ref RichTextBox text, Match match, bool scrollToView)
+    {
+        text.Select(match.Index, match.Length);
+        text.SelectionBackColor = Color.Red;
+        text.SelectionColor = Color.White;            
+        if(scrollToView)
+            text.ScrollToCaret();
+
+        isFound = true;
+    }
+}

@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+using IxroLio.RegexTestBed.Properties;
+
+struct SearchOptions
+{
+    private bool singleLine;
+    private bool ignoreCase;
+    private string expression;
+
+    public bool IsSingleLine()
+    {
+        return this.singleLine;
+    }
+
+    public void SetSingleLine(bool value)
+    {
+        this.singleLine = value;
+    }
+
+    public bool IsIgnoreCase()
+    {
+        return this.ignoreCase;
+    }
+
+    public void SetIgnoreCase(bool value)
+    {
+        this.ignoreCase = value;
+    }
+
+    public string GetPattern()
+    {
+        return this.expression;
+    }
+
+    public void SetPattern(string value)
+    {
+        this.expression = value;
+    }
+}
