@@ -28,6 +28,16 @@ public sealed partial class AboutBox : UserControl
 
     #endregion
 
+    #region Capabilities
+
+    public void SetCopyrightYear(int value)
+    {
+        this.copyrightYear = value;
+        this.copyrightLabel.Text = "Copyright \u00A9 " + this.copyrightYear;
+    }
+
+    #endregion
+
     #region Dispose
 
     protected override void Dispose(bool disposing)

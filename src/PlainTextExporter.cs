@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-sealed class PlainTextExporter : ResultExporter
+class PlainTextExporter : ResultExporter
 {
     #region Constructor
 
@@ -26,9 +26,9 @@ sealed class PlainTextExporter : ResultExporter
         switch(this.GetSource().GetMode())
         {
             case ExportMode.MatchCollection:
-                writer.WriteLine(this.GetSource().GetListView().Columns[0].Text);
+                this.JoinAndWriteText(writer, new[] { this.GetSource().GetListView().Columns[0].Text });
                 foreach(ListViewItem line in this.GetSource().GetListView().Items)
-                    writer.WriteLine(line.Text);
+                    this.JoinAndWriteText(writer, new[] { line.Text });
                 break;
 
             case ExportMode.GroupCollection:
@@ -61,7 +61,7 @@ sealed class PlainTextExporter : ResultExporter
         }
     }
 
-    private void JoinAndWriteText(TextWriter writer, string[] values)
+    protected virtual void JoinAndWriteText(TextWriter writer, string[] values)
     {
         writer.WriteLine(String.Join("\t", values));
     }

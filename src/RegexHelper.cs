@@ -31,7 +31,7 @@ static class RegexHelper
         }
     }
 
-    public static Regex BuildRegex(string pattern, bool singleliner, bool caseInsensitive)
+    public static Regex BuildRegex(string pattern, bool singleliner, bool caseInsensitive, int timeout)
     {
         var regexOptions = RegexOptions.None;
 
@@ -41,7 +41,7 @@ static class RegexHelper
         if(caseInsensitive)
             regexOptions = regexOptions | RegexOptions.IgnoreCase;
 
-        return new Regex(pattern, regexOptions);
+        return new Regex(pattern, regexOptions, TimeSpan.FromMilliseconds(timeout));
     }
 
     internal static void Highlight(ref RichTextBox text, Match match, bool scrollToView)

@@ -1,0 +1,6 @@
+enum ExportMode
+{
+    MatchCollection,
+    GroupCollection,
+    Captures
+}
