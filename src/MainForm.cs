@@ -69,7 +69,6 @@ public sealed partial class MainForm : Form
             this.ClearResults();
 
         this.input = this.inputTextBox.Text;
-        this.statusLabel.Text = "Searching...";
         this.progressBar.Value = 0;
         this.progressBar.Visible = true;
         this.searchWorker.RunWorkerAsync(options);
