@@ -46,14 +46,14 @@ class PlainTextExporter : ResultExporter
                 break;
 
             case ExportMode.Captures:
-                foreach(ColumnHeader s in this.GetSource().GetListView().Columns)
-                    values.Add(s.Text);
+                foreach(ColumnHeader column in this.GetSource().GetListView().Columns)
+                    values.Add(column.Text);
                 this.JoinAndWriteText(writer, values.ToArray());
                 values.Clear();
                 foreach(ListViewItem line in this.GetSource().GetListView().Items)
                 {
-                    foreach(ListViewItem.ListViewSubItem s in line.SubItems)
-                        values.Add(s.Text);
+                    foreach(ListViewItem.ListViewSubItem subItem in line.SubItems)
+                        values.Add(subItem.Text);
                     this.JoinAndWriteText(writer, values.ToArray());
                     values.Clear();
                 }

@@ -17,25 +17,25 @@ static class RegexHelper
         return lvi;
     }
 
-    public static void ClearHighlight(RichTextBox query)
+    public static void ClearHighlight(RichTextBox text)
     {
-        if(query.Text != String.Empty && isFound)
+        if(text.Text != String.Empty && isFound)
         {
-            int selectStart = query.SelectionStart;
-            query.SelectAll();
-            query.SelectionBackColor = SystemColors.Window;
-            query.SelectionColor = SystemColors.WindowText;
-            query.SelectionStart = selectStart;
-            query.SelectionLength = 0;
+            int selectStart = text.SelectionStart;
+            text.SelectAll();
+            text.SelectionBackColor = SystemColors.Window;
+            text.SelectionColor = SystemColors.WindowText;
+            text.SelectionStart = selectStart;
+            text.SelectionLength = 0;
             isFound = false;
         }
     }
 
-    public static Regex BuildRegex(string pattern, bool singleliner, bool caseInsensitive, int timeout)
+    public static Regex BuildRegex(string pattern, bool singleLine, bool caseInsensitive, int timeout)
     {
         var regexOptions = RegexOptions.None;
 
-        if(singleliner)
+        if(singleLine)
             regexOptions = regexOptions | RegexOptions.Singleline;
 
         if(caseInsensitive)

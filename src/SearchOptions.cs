@@ -5,7 +5,7 @@ struct SearchOptions
 {
     private bool singleLine;
     private bool ignoreCase;
-    private string expression;
+    private string pattern;
 
     public bool IsSingleLine()
     {
@@ -29,11 +29,11 @@ struct SearchOptions
 
     public string GetPattern()
     {
-        return this.expression;
+        return this.pattern;
     }
 
     public void SetPattern(string value)
     {
-        this.expression = value;
+        this.pattern = value;
     }
 }

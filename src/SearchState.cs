@@ -9,8 +9,8 @@ sealed class SearchState
 
     private int matchCount;
     private SearchOptions options;
-    private List<ListViewItem> list;
-    private TimeSpan time;
+    private List<ListViewItem> matches;
+    private TimeSpan elapsed;
 
     #endregion
 
@@ -38,22 +38,22 @@ sealed class SearchState
 
     public List<ListViewItem> GetMatches()
     {
-        return this.list;
+        return this.matches;
     }
 
     public void SetMatches(List<ListViewItem> value)
     {
-        this.list = value;
+        this.matches = value;
     }
 
     public TimeSpan GetElapsed()
     {
-        return this.time;
+        return this.elapsed;
     }
 
     public void SetElapsed(TimeSpan value)
     {
-        this.time = value;
+        this.elapsed = value;
     }
 
     #endregion
