@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using IxroLio.RegexTestBed.Properties;
 
 static class RegexHelper
 {

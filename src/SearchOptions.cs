@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using IxroLio.RegexTestBed.Properties;
-
 struct SearchOptions
 {
     private bool singleLine;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IxroLio.RegexTestBed.Properties;
 using System;
 
 sealed class SearchState
